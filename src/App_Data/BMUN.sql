@@ -1,0 +1,4 @@
+CREATE TABLE PayloadResponses (
+  MessageDateTime DATETIME NOT NULL,
+  MessageState INTEGER NOT NULL
+);
