@@ -221,9 +221,7 @@ public partial class UserNotificationReport : System.Web.UI.Page
           ((DataPoint)e.ChartElement).AxisLabel = ((DataPoint)e.ChartElement).AxisLabel.Split('_')[0];
 
           string[] labelValues = success.AxisLabel.Split('_');
-          int index = artifactReport.Series["Error"].Points.IndexOf ((from a in artifactReport.Series["Error"].Points
-                                                                     where a.AxisLabel.Split('_')[0] == labelValues[0]
-                                                                     select a).SingleOrDefault());
+          int index = artifactReport.Series["Successful"].Points.IndexOf(success);
 
           if (success.YValues[0] <= 0 && artifactReport.Series["Error"].Points[index].YValues[0] <= 0)
           {
