@@ -1,7 +1,7 @@
 // Stand-in for the ASP.NET Chart control (System.Web.DataVisualization), which Mono lacks and no
 // registry serves. It holds only what the markup and code of the report pages use, and instead of
-// an image it renders its series as a plain HTML table: each series' name, each point's axis label
-// and Y value. PostPaint is raised for the chart and for each data point just before writing.
+// an image it renders its titles and series as a plain HTML table: each series' name, each point's
+// axis label and Y value. PostPaint is raised for the chart and for each data point just before writing.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -23,6 +23,7 @@ namespace System.Web.UI.DataVisualization.Charting
     LegendCollection legends = new LegendCollection();
     ChartAreaCollection chartAreas = new ChartAreaCollection();
     BorderSkin borderSkin = new BorderSkin();
+    TitleCollection titles = new TitleCollection();
 
     public ChartColorPalette Palette { get; set; }
     public ChartDashStyle BorderDashStyle { get; set; }
@@ -39,6 +40,8 @@ namespace System.Web.UI.DataVisualization.Charting
 
     [PersistenceMode(PersistenceMode.InnerProperty)]
     public BorderSkin BorderSkin { get { return borderSkin; } }
+
+    public TitleCollection Titles { get { return titles; } }
 
     public event EventHandler<ChartPaintEventArgs> PostPaint;
 
@@ -58,6 +61,8 @@ namespace System.Web.UI.DataVisualization.Charting
 
     protected override void RenderContents(HtmlTextWriter writer)
     {
+      foreach (Title t in titles)
+        writer.Write("<caption>{0}</caption>", HttpUtility.HtmlEncode(t.Text));
       foreach (Series s in series)
       {
         writer.Write("<tr><th colspan=\"2\">{0}</th></tr>", HttpUtility.HtmlEncode(s.Name));
@@ -66,6 +71,14 @@ namespace System.Web.UI.DataVisualization.Charting
       }
     }
   }
+
+  public class Title
+  {
+    public Title(string text) { Text = text; }
+    public string Text { get; set; }
+  }
+
+  public class TitleCollection : Collection<Title> { }
 
   public class ChartPaintEventArgs : EventArgs
   {
