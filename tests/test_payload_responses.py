@@ -1,20 +1,15 @@
 import datetime
-import re
 
 import pytest
 
+import conftest
 from conftest import database
 
 SUCCESS, ERROR = 0, 1
 
 
 def chart(page):
-    """The chart's series as {name: [(label, value), ...]}."""
-    table = re.search(r'<table id="artifactReport".*?</table>', page, re.S).group(0)
-    series = {}
-    for name, rows in re.findall(r'<th colspan="2">(\w+)</th></tr>((?:<tr><td>.*?</td><td>[\d.]+</td></tr>)*)', table):
-        series[name] = [(label, float(value)) for label, value in re.findall(r'<td>(.*?)</td><td>([\d.]+)</td>', rows)]
-    return series
+    return conftest.chart(page, "artifactReport")[1]
 
 
 @pytest.fixture(scope="module")
