@@ -12,17 +12,9 @@ namespace ASP {
         
         private global::System.Web.UI.ITemplate __Template_leftContentPlaceHolder;
 
-        private static bool __initialized;
-
-        private static object __stringResource;
-
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public default_master() {
             this.AppRelativeVirtualPath = "~/default.master";
-            if ((global::ASP.default_master.__initialized == false)) {
-                global::ASP.default_master.__stringResource = this.ReadStringResource();
-                global::ASP.default_master.__initialized = true;
-            }
             this.ContentPlaceHolders.Add("leftcontentplaceholder");
         }
         
@@ -107,7 +99,7 @@ namespace ASP {
             global::System.Web.UI.HtmlControls.HtmlLink __ctrl5;
             __ctrl5 = this.__BuildControl__control7();
             __parser.AddParsedSubObject(__ctrl5);
-            __parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(10194, 391, true));
+            __parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n<!-- BCC menu system end -->\r\n"));
             return @__ctrl;
         }
         
@@ -231,7 +223,7 @@ namespace ASP {
             global::System.Web.UI.WebControls.SiteMapDataSource __ctrl2;
             __ctrl2 = this.__BuildControlMenuSource();
             __parser.AddParsedSubObject(__ctrl2);
-            __parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(10585, 399, true));
+            __parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n    <table width=\"100%\" cellpadding=\"0\" cellspacing=\"0\">\r\n        <tr><td>\r\n            <table width=\"100%\"><tr><td>\r\n                "));
             global::System.Web.UI.WebControls.Image __ctrl3;
             __ctrl3 = this.__BuildControlimgLogo();
             __parser.AddParsedSubObject(__ctrl3);
@@ -239,7 +231,7 @@ namespace ASP {
             global::System.Web.UI.WebControls.Label __ctrl4;
             __ctrl4 = this.__BuildControllblInfo();
             __parser.AddParsedSubObject(__ctrl4);
-            __parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(10984, 388, true));
+            __parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                </h3></td>\r\n                <td align=\"right\"><table><tr><td align=\"center\">\r\n                "));
             global::System.Web.UI.WebControls.LoginName __ctrl5;
             __ctrl5 = this.__BuildControlloginName();
             __parser.AddParsedSubObject(__ctrl5);
@@ -247,7 +239,7 @@ namespace ASP {
             global::System.Web.UI.WebControls.LoginStatus __ctrl6;
             __ctrl6 = this.__BuildControlloginStatus();
             __parser.AddParsedSubObject(__ctrl6);
-            __parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(11372, 642, true));
+            __parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n                </td></tr></table></td>\r\n            </tr></table>\r\n        </td></tr>\r\n        <tr><td>\r\n            <table width=\"100%\"><tr><td>\r\n                "));
             global::System.Web.UI.WebControls.Image __ctrl7;
             __ctrl7 = this.__BuildControlerrorImg();
             __parser.AddParsedSubObject(__ctrl7);
@@ -259,7 +251,7 @@ namespace ASP {
             global::System.Web.UI.WebControls.ContentPlaceHolder __ctrl9;
             __ctrl9 = this.__BuildControlleftContentPlaceHolder();
             __parser.AddParsedSubObject(__ctrl9);
-            __parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(12014, 321, false));
+            __parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n        </td></tr>\r\n    </table>\r\n    "));
             return @__ctrl;
         }
         
@@ -281,7 +273,6 @@ namespace ASP {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            this.SetStringResourcePointer(global::ASP.default_master.__stringResource, 0);
             this.__BuildControlTree(this);
         }
     }
