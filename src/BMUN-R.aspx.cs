@@ -220,7 +220,6 @@ public partial class UserNotificationReport : System.Web.UI.Page
           DataPoint success = (DataPoint)e.ChartElement;
           ((DataPoint)e.ChartElement).AxisLabel = ((DataPoint)e.ChartElement).AxisLabel.Split('_')[0];
 
-          string[] labelValues = success.AxisLabel.Split('_');
           int index = artifactReport.Series["Successful"].Points.IndexOf(success);
 
           if (success.YValues[0] <= 0 && artifactReport.Series["Error"].Points[index].YValues[0] <= 0)
