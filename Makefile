@@ -1,4 +1,4 @@
-# Builds the stand-ins and databases, starts the site (nginx on 127.0.0.1:8080 before
+# Builds the stand-ins and databases, starts the site (nginx on 127.0.0.1:8080 in front of
 # fastcgi-mono-server4 on 127.0.0.1:9000) and runs the tests against it.
 BIN := src/bin
 STUBS := $(BIN)/Microsoft.BizTalk.Operations.dll $(BIN)/System.Web.DataVisualization.dll
