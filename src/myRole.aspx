@@ -19,20 +19,23 @@
   protected void RemoveRolesAndUsers(object src, EventArgs e)
   {
     string userName = tName.Text.Trim();
-    string[] userRoles = userName == "" ? new string[0] : Roles.GetRolesForUser(userName);
 
     if (userName == "")
     {
       Msg.Text = "Enter the name of the user to remove.";
     }
-    else if (userRoles.Length == 0)
-    {
-      Msg.Text = "User '" + Server.HtmlEncode(userName) + "' is in no role.";
-    }
     else
     {
-      Roles.RemoveUserFromRoles(userName, userRoles);
-      Msg.Text = "User '" + Server.HtmlEncode(userName) + "' was removed from " + String.Join(", ", userRoles) + ".";
+      string[] userRoles = Roles.GetRolesForUser(userName);
+      if (userRoles.Length == 0)
+      {
+        Msg.Text = "User '" + Server.HtmlEncode(userName) + "' is in no role.";
+      }
+      else
+      {
+        Roles.RemoveUserFromRoles(userName, userRoles);
+        Msg.Text = "User '" + Server.HtmlEncode(userName) + "' was removed from " + String.Join(", ", userRoles) + ".";
+      }
     }
 
     BindRoles();
