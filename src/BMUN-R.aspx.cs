@@ -218,14 +218,14 @@ public partial class UserNotificationReport : System.Web.UI.Page
         if (artifactReport.Series["Successful"].Points.Contains((DataPoint)e.ChartElement))
         {
           DataPoint success = (DataPoint)e.ChartElement;
-          ((DataPoint)e.ChartElement).AxisLabel = ((DataPoint)e.ChartElement).AxisLabel.Split('_')[0];
+          success.AxisLabel = success.AxisLabel.Split('_')[0];
 
           int index = artifactReport.Series["Successful"].Points.IndexOf(success);
 
           if (success.YValues[0] <= 0 && artifactReport.Series["Error"].Points[index].YValues[0] <= 0)
           {
-            ((DataPoint)e.ChartElement).AxisLabel = "";
-            ((DataPoint)e.ChartElement).LegendText = "";
+            success.AxisLabel = "";
+            success.LegendText = "";
           }          
         }
       }
