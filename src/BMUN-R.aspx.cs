@@ -65,10 +65,10 @@ public partial class UserNotificationReport : System.Web.UI.Page
 
       artifactReport.Series.Clear();
 
-      System.Web.UI.DataVisualization.Charting.Series sSuccessful = new System.Web.UI.DataVisualization.Charting.Series();
+      Series sSuccessful = new Series();
       sSuccessful.Name = "Successful";
 
-      System.Web.UI.DataVisualization.Charting.Series sError = new System.Web.UI.DataVisualization.Charting.Series();
+      Series sError = new Series();
       sError.Name = "Error";
 
       for (int i = max; i >= 0; i--)
@@ -171,13 +171,13 @@ public partial class UserNotificationReport : System.Web.UI.Page
     int CountOfArtifacts(DateTime fromDateTime, DateTime toDateTime, MessageState state)
     {
       int result = 0;
-      System.Collections.Generic.List<string> paramNames = new List<string>();
-      System.Collections.Generic.List<object> paramValues = new List<object>();
+      List<string> paramNames = new List<string>();
+      List<object> paramValues = new List<object>();
 
-      var conn = System.Configuration.ConfigurationManager.ConnectionStrings["BMUN-DB"].ConnectionString.ToString();
+      var conn = ConfigurationManager.ConnectionStrings["BMUN-DB"].ConnectionString;
 
       paramNames.Add("state");
-      paramValues.Add(System.Convert.ToInt32(state));
+      paramValues.Add(Convert.ToInt32(state));
 
       if ((fromDateTime.Date != DateTime.MinValue.Date) && (toDateTime.Date == DateTime.MinValue.Date))
       {
